@@ -1089,11 +1089,11 @@ namespace FieldCalc01
 
                     string FileName = FileInf.Name;
 
-                    string PngName00 = FileInf.DirectoryName + "\\" + FileName.Substring(0, FileName.Length - 4) + ".png";
-                    string PngName01 = FileInf.DirectoryName + "\\" + FileName.Substring(0, FileName.Length - 4) + "_iso.png";
-                    string PngName02 = FileInf.DirectoryName + "\\" + FileName.Substring(0, FileName.Length - 4) + "_dir.png";
-                    string PngName03 = FileInf.DirectoryName + "\\" + FileName.Substring(0, FileName.Length - 4) + "_scr.png";
-                    string PngName04 = FileInf.DirectoryName + "\\" + FileName.Substring(0, FileName.Length - 4) + "_prn.png";
+                    string PngName00 = FileInf.DirectoryName + Path.DirectorySeparatorChar + FileName.Substring(0, FileName.Length - 4) + ".png";
+                    string PngName01 = FileInf.DirectoryName + Path.DirectorySeparatorChar + FileName.Substring(0, FileName.Length - 4) + "_iso.png";
+                    string PngName02 = FileInf.DirectoryName + Path.DirectorySeparatorChar + FileName.Substring(0, FileName.Length - 4) + "_dir.png";
+                    string PngName03 = FileInf.DirectoryName + Path.DirectorySeparatorChar + FileName.Substring(0, FileName.Length - 4) + "_scr.png";
+                    string PngName04 = FileInf.DirectoryName + Path.DirectorySeparatorChar + FileName.Substring(0, FileName.Length - 4) + "_prn.png";
 
                     // If file already exists, erase and replace
                     if (File.Exists(PngName00) == true)

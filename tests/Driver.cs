@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -104,6 +105,12 @@ namespace FieldCalc01.Tests
             typeof(Control).GetMethod("OnKeyDown", Hidden).Invoke(box, new object[] { new KeyEventArgs(Keys.Return) });
         }
 
+        public void Import(string file)
+        {
+            Answers(file);
+            Click("ImportDataButton");
+        }
+
         public string Label(string name)
         {
             return Get<Label>(name).Text;
@@ -112,6 +119,11 @@ namespace FieldCalc01.Tests
         public static Color Pixel(int x, int y)
         {
             return Color.FromArgb(Pic2Mag.G_inputimage00[x, y, 0], Pic2Mag.G_inputimage00[x, y, 1], Pic2Mag.G_inputimage00[x, y, 2]);
+        }
+
+        public static string TempFolder()
+        {
+            return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fieldcalc-" + Guid.NewGuid().ToString("N"))).FullName;
         }
 
         public void Dispose()
