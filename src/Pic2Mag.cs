@@ -37,9 +37,9 @@ namespace FieldCalc01
 	    private static readonly int masterframe = 2564; //pixwin*3 +4;
 	    /// <summary>
 	    /// Centre offset of the kernel grid. Kernel cell (ixf, jxf) sits at in-plane distance
-	    /// (ixf-1281+kxg, jxf-1281+kyg) from the unit source.
+	    /// (ixf-1282+kxg, jxf-1282+kyg) from the unit source.
 	    /// </summary>
-	    private static readonly float halfmasterframe = 1281;
+	    private static readonly float halfmasterframe = 1282;
 	    
 	    /// <summary>
 	    /// Counted in one-second sleeps, so 70000 waits is about 19.4 hours. After that the lock
