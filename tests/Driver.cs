@@ -121,6 +121,23 @@ namespace FieldCalc01.Tests
             return Color.FromArgb(Pic2Mag.G_inputimage00[x, y, 0], Pic2Mag.G_inputimage00[x, y, 1], Pic2Mag.G_inputimage00[x, y, 2]);
         }
 
+        /// <summary>How many drawing pixels have this colour.</summary>
+        public static int Count(Color colour)
+        {
+            int count = 0;
+            for (int x = 0; x < Pic2Mag.pixwin; x++)
+            {
+                for (int y = 0; y < Pic2Mag.pixwin; y++)
+                {
+                    if (Pixel(x, y).ToArgb() == colour.ToArgb())
+                    {
+                        count++;
+                    }
+                }
+            }
+            return count;
+        }
+
         public static string TempFolder()
         {
             return Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "fieldcalc-" + Guid.NewGuid().ToString("N"))).FullName;

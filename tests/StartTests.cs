@@ -20,5 +20,17 @@ namespace FieldCalc01.Tests
                 Assert.Equal(Color.FromArgb(0, 0, 255).ToArgb(), ui.Get<Button>("DrawDisc").BackColor.ToArgb());
             }
         }
+
+        [Fact]
+        public void ExitAsksAndAnsweringNoKeepsTheWindow()
+        {
+            using (Driver ui = new Driver())
+            {
+                ui.Answers(DialogResult.No);
+                ui.Click("ExitAppButton");
+                Assert.Equal("Close Field Calculator?", Assert.Single(ui.Messages));
+                Assert.True(ui.Form.Visible);
+            }
+        }
     }
 }
