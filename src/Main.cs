@@ -132,7 +132,8 @@ namespace FieldCalc01
                                         Pic2Mag.CleanImage();
 
                                         WriteBitMap(OpenImage, Pic2Mag.G_inputimage00);
-                                        LoadDisplay(OpenImage);
+                                        LoadDisplay(new Bitmap(OpenImage));
+                                        OpenImage.Dispose();
                                     }
 
                                 }

@@ -39,6 +39,7 @@ namespace FieldCalc01.Tests
                 ui.Click("OpenFileButton");
 
                 Assert.Equal(new Size(1280, 1280), ui.Get<PictureBox>("viewer").Image.Size);
+                Assert.NotEqual(PixelFormat.Format24bppRgb, ui.Get<PictureBox>("viewer").Image.PixelFormat);
                 Assert.Equal(North.ToArgb(), Driver.Pixel(640, 640).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), Driver.Pixel(50, 290).ToArgb());
                 Assert.Equal(Color.Black.ToArgb(), Driver.Pixel(640, 100).ToArgb());
