@@ -29,6 +29,9 @@ namespace FieldCalc01.Tests
             // What a new program start has in the engine's static settings.
             Pic2Mag.G_zelta = 3;
             Pic2Mag.G_Thickness = 0;
+            // Mono's file dialogs open on the Desktop when the last folder they used is gone, and
+            // then refuse a typed path while the Desktop folder does not exist.
+            Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.Desktop));
             Form = new Main();
             Form.Show();
             Application.DoEvents();
