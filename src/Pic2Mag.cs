@@ -54,8 +54,8 @@ namespace FieldCalc01
 	    public static int G_Thickness = 0;
 	    
 	    /// <summary>
-	    /// Depth of the source plane below the image plane. Only its integer part goes into cache
-	    /// file names, so values sharing an integer part share cache files.
+	    /// Depth of the source plane below the image plane. It goes into the cache file names, so
+	    /// each depth has its own cache files.
 	    /// </summary>
 	    public static float G_zelta = 3;
 	    
@@ -479,10 +479,10 @@ namespace FieldCalc01
 	        // Cache name key, for example G_zelta 3, thickness 0, cube 7:
 	        // Pic2Mag_Z5003_5000_107000.dat. The 100000, 200000 and 300000 bases keep the three
 	        // kernel kinds apart, and the angle (below 1000) fits under cube*1000.
-	        string filename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(100000 + cube * 1000) + ".dat";
+	        string filename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(100000 + cube * 1000) + ".dat";
 	        // Lock file with the same key. Its existence means another thread is still computing
 	        // this kernel.
-	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(100000 + cube * 1000) + ".lck";
+	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(100000 + cube * 1000) + ".lck";
 	        string strRec="";
 	        bool foundone=true;
 
@@ -665,8 +665,8 @@ namespace FieldCalc01
 	        float r2logx0, r2logy0, r2logx1, r2logy1, r2logz1;
 	        // Angle is added into the key, so each of the 0..179 degree rows gets its own cache
 	        // file.
-	        string filename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(200000 + cube * 1000 + ang) + ".dat";
-	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(200000 + cube * 1000 + ang) + ".lck";
+	        string filename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(200000 + cube * 1000 + ang) + ".dat";
+	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(200000 + cube * 1000 + ang) + ".lck";
 	        string strRec="";
 	        bool  foundone=true;
 
@@ -824,8 +824,8 @@ namespace FieldCalc01
 	        int intRec=0;
    	        float gridfx, gridfy, rx2y2;
 	        float posZ,r2logx0;
-	        string filename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".dat";
-	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString((int)G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".lck";
+	        string filename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".dat";
+	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".lck";
 	        string strRec="";
         
 	        if ( File.Exists( lockfilename) ) {
