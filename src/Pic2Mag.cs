@@ -534,11 +534,17 @@ namespace FieldCalc01
 
 	        // Claim the kernel before the slow computation, so other threads block in the wait
 	        // loop above instead of writing the same file.
-	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.Create)))
+	        try {
+	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.CreateNew)))
 	        {
 	            writer.Write(lockfilename);
 	            writer.Close();
 		    } //end using binary thread file creation
+	        } catch (IOException) when (File.Exists(lockfilename)) {
+	            // Another thread claimed this kernel after the checks above: wait for it and load its file.
+	            cube_createunitgriddat_northsouth01(unitgrid01, cube);
+	            return;
+	        }
 
 	        // Accumulation below is additive, so the previous kernel left in the shared buffer
 	        // must be cleared first.
@@ -702,11 +708,17 @@ namespace FieldCalc01
 	            }
 	        } // end if file exists
 
-	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.Create)))
+	        try {
+	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.CreateNew)))
 	        {
 	            writer.Write(lockfilename);
 	            writer.Close();
 	        } //end using binary thread file creation
+	        } catch (IOException) when (File.Exists(lockfilename)) {
+	            // Another thread claimed this kernel after the checks above: wait for it and load its file.
+	            cube_createunitgriddat_angle01(unitgrid01, cube, ang);
+	            return;
+	        }
 
 
 	        // Degrees to radians, rotated by -90 degrees. For example, ang 0 gives -pi/2, so tx=0
@@ -860,11 +872,17 @@ namespace FieldCalc01
 		        }
 	        } //end if file exists, otherwise create file.
 
-	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.Create)))
+	        try {
+	        using (BinaryWriter writer = new BinaryWriter(File.Open(lockfilename, FileMode.CreateNew)))
 	        {
 	            writer.Write(lockfilename);
 	            writer.Close();
 	        } //end using binary thread file creation
+	        } catch (IOException) when (File.Exists(lockfilename)) {
+	            // Another thread claimed this kernel after the checks above: wait for it and load its file.
+	            cube_createunitgriddat_electric01(unitgrid01, cube);
+	            return;
+	        }
 
 	        for (ixf=0;ixf < masterframe;ixf++){
 	            for (jxf=0;jxf < masterframe;jxf++){
