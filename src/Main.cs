@@ -1997,7 +1997,7 @@ namespace FieldCalc01
         {
             UploadBitmap(UndoImage, Pic2Mag.G_inputimage00);
 
-            LoadDisplay(UndoImage);
+            LoadDisplay(new Bitmap(UndoImage));
             DrawUndo.BackColor = Color.FromArgb(255, 255, 255);
             ResetDrawFlag();
         }

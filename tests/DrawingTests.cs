@@ -164,6 +164,10 @@ namespace FieldCalc01.Tests
                 ui.Click("DrawUndo");
                 Assert.Equal(South.ToArgb(), Driver.Pixel(400, 400).ToArgb());
                 Assert.Equal(144, Driver.Count(South));
+
+                // The undo picture stays the undo picture once it has been shown.
+                ui.Click("DrawUndo");
+                Assert.Equal(144, Driver.Count(South));
             }
         }
     }
