@@ -140,11 +140,13 @@ namespace FieldCalc01
                             }
                             else
                             {
+                                OpenImage.Dispose();
                                 MessageBox.Show("Looking for 1280x1280 - 24 Bit or 32 Bit Color PNG Files", "Pic2Mag's Field Calculator");
                             }
                         }
                         else
                         {
+                            OpenImage.Dispose();
                             MessageBox.Show("Looking for 1280x1280 - 24 Bit or 32 Bit Color PNG Files", "Pic2Mag's Field Calculator");
                         }
                     }
@@ -1141,6 +1143,11 @@ namespace FieldCalc01
             {
                 MessageBox.Show("All Three Plots; the Isolines, Directional, and Combination Plots need to be Calculated in order to Save the Files.", "Pic2Mag's Field Calculator");
             }
+            img0.Dispose();
+            img1.Dispose();
+            img2.Dispose();
+            img3.Dispose();
+            img4.Dispose();
         }
 
         private void AddData(System.Object sender, EventArgs e)
@@ -2007,7 +2014,7 @@ namespace FieldCalc01
 
             if (drawdisctrigger == true)
             {
-                Bitmap tempBitmap = new Bitmap(LoadedImage);
+                Bitmap tempBitmap = RefreshDisplayBit();
                 LoadDisplay(tempBitmap);
                 this.drawdisctrigger = false;
                 this.drawsquaretrigger = false;
@@ -2016,7 +2023,7 @@ namespace FieldCalc01
 
             if (drawsquaretrigger == true)
             {
-                Bitmap tempBitmap = new Bitmap(LoadedImage);
+                Bitmap tempBitmap = RefreshDisplayBit();
                 LoadDisplay(tempBitmap);
                 this.drawdisctrigger = false;
                 this.drawsquaretrigger = false;
@@ -2135,14 +2142,14 @@ namespace FieldCalc01
 
             if (drawdisctrigger == true)
             {
-                Bitmap tempBitmap = new Bitmap(LoadedImage);
+                Bitmap tempBitmap = RefreshDisplayBit();
                 LoadDisplay(tempBitmap);
 
             }
 
             if (drawsquaretrigger == true)
             {
-                Bitmap tempBitmap = new Bitmap(LoadedImage);
+                Bitmap tempBitmap = RefreshDisplayBit();
                 LoadDisplay(tempBitmap);
             }
 
