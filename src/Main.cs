@@ -2014,8 +2014,7 @@ namespace FieldCalc01
 
             if (drawdisctrigger == true)
             {
-                Bitmap tempBitmap = RefreshDisplayBit();
-                LoadDisplay(tempBitmap);
+                RefreshDisplay();
                 this.drawdisctrigger = false;
                 this.drawsquaretrigger = false;
 
@@ -2023,8 +2022,7 @@ namespace FieldCalc01
 
             if (drawsquaretrigger == true)
             {
-                Bitmap tempBitmap = RefreshDisplayBit();
-                LoadDisplay(tempBitmap);
+                RefreshDisplay();
                 this.drawdisctrigger = false;
                 this.drawsquaretrigger = false;
             }
@@ -2142,15 +2140,13 @@ namespace FieldCalc01
 
             if (drawdisctrigger == true)
             {
-                Bitmap tempBitmap = RefreshDisplayBit();
-                LoadDisplay(tempBitmap);
+                RefreshDisplay();
 
             }
 
             if (drawsquaretrigger == true)
             {
-                Bitmap tempBitmap = RefreshDisplayBit();
-                LoadDisplay(tempBitmap);
+                RefreshDisplay();
             }
 
 
