@@ -958,21 +958,21 @@ namespace FieldCalc01
             int ixf, jxf, iif, jjf, kxg, kyg, lxx, kxx, ixx, jxx, kk, ixxf, jxxf;
             int kkx=0; 
             int ll=0;
-            int kctframesize, kctslideareaall, ll2, kormax;
-            int bincube=0, bincube_consecutive=0, kkxframe=0, k1zo=0;
-            bool bool1;
+            int kctframesize, kctslideareaall, firstpass, kormax;
+            int lastsign=0, lastkind=0, lastangle=0, lastcube=0;
+            bool kernelloaded;
             // Passes run from largest to smallest block. kkx 7, 2, 1, 0 gives tiles of 15, 5, 3
             // and 1 pixels, so large uniform areas cost one kernel add instead of hundreds.
-            ll2=3; //3 for 7cube,  2 for 5 cube, 1 for 3 cube, 0 for 1 cube
+            firstpass=3; //3 for 7cube,  2 for 5 cube, 1 for 3 cube, 0 for 1 cube
             // Must equal the row count of G_colorarray: 12 fixed rows plus 180 angle pairs gives
             // 372.
             kormax=372;
-            for (ll=ll2;ll > -1;ll--){
+            for (ll=firstpass;ll > -1;ll--){
                 if (ll == 3){ kkx=7;}
                 else {kkx=ll;}
                 kctframesize=(2 * kkx+1) * (2 * kkx+1);
                 for (kk=0;kk < kormax;kk++){
-                    bool1=false;
+                    kernelloaded=false;
                     // Tiles step by their own width and never overlap. Pixels a large tile misses
                     // are picked up by the smaller passes.
                     for (ixxf=kkx;ixxf < pixwin-kkx;ixxf=ixxf+2 * kkx+1){
@@ -1000,20 +1000,20 @@ namespace FieldCalc01
                                     } // end for jjf
                                 } // end for iif
 			
-                                // bool1 resets for each color in each pass, so the kernel is
+                                // kernelloaded resets for each color in each pass, so the kernel is
                                 // loaded once and reused for every later tile of that color in the
                                 // pass.
-                                if (bool1 == false) {  //instancing new b
-                                    bool1=true;
+                                if (kernelloaded == false) {  //instancing new b
+                                    kernelloaded=true;
                                     // The previous kernel is reused only when it was the positive
                                     // version and this row is the negative twin with the same
                                     // type, angle and block size. Only the negation below is then
                                     // needed; any other case reloads from cache or recomputes.
-                                    if (bincube != 1 | G_colorarray[kk,3] != -1 | bincube_consecutive != G_colorarray[kk,4] | kkxframe != G_colorarray[kk,5] |k1zo != kkx) { //should avoid re-getting the unit b's.
+                                    if (lastsign != 1 | G_colorarray[kk,3] != -1 | lastkind != G_colorarray[kk,4] | lastangle != G_colorarray[kk,5] |lastcube != kkx) { //should avoid re-getting the unit b's.
                                         if (G_colorarray[kk,4] == 1) { cube_createunitgriddat_northsouth01(unitgrid01, kkx); }
                                         else if (G_colorarray[kk,4] == 2) { cube_createunitgriddat_angle01(unitgrid01, kkx, G_colorarray[kk,5]); }
                                         else if (G_colorarray[kk,4] == 3) { cube_createunitgriddat_electric01(unitgrid01, kkx); }
-                                    } // end if (bincube != 1 ...
+                                    } // end if (lastsign != 1 ...
 
                                     // Negative rows flip the kernel in place. The skip rule above
                                     // depends on unitgrid holding the positive kernel before this
@@ -1028,11 +1028,11 @@ namespace FieldCalc01
                                     } // end if G_colorarray[kk,3] == -1
                                     // Remember what unitgrid now holds. These values are compared
                                     // on the next load decision.
-                                    k1zo=kkx;
-                                    bincube=G_colorarray[kk,3];
-                                    bincube_consecutive=G_colorarray[kk,4];
-                                    kkxframe=G_colorarray[kk,5];
-                                } // end if bool1
+                                    lastcube=kkx;
+                                    lastsign=G_colorarray[kk,3];
+                                    lastkind=G_colorarray[kk,4];
+                                    lastangle=G_colorarray[kk,5];
+                                } // end if kernelloaded
                                 //end instanciating unit b's
                                 for (ixf=0;ixf < pixwin;ixf++){
                                     for (jxf=0;jxf < pixwin;jxf++){
@@ -2027,7 +2027,7 @@ namespace FieldCalc01
         {
             int ixf, jxf, ll, kk;
             // Stop target. For example, numberofpixels 2 means 20000 contour pixels.
-            int ll2=numberofpixels * 10000;
+            int targetpixels=numberofpixels * 10000;
 
 
 		    for (ixf=0;ixf < pixwin;ixf++){
@@ -2066,7 +2066,7 @@ namespace FieldCalc01
             // continues until enough pixels are painted or the width reaches 25 percent. For
             // example, with step .008 that takes at most 32 passes. totalpix accumulates across
             // passes.
-            while (totalpix < ll2 && deltapercent < .25f) {
+            while (totalpix < targetpixels && deltapercent < .25f) {
                 deltapercent=deltapercent+.004f*numberofpixels;
               oddeven=-1;
               for (ll=0;ll < numberofcontours+1;ll++) {
