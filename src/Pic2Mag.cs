@@ -2191,13 +2191,11 @@ namespace FieldCalc01
         public static void StandardVectorsStream(int gridspacing, int lengthofvector)
         {
             int ixf,jxf,kxf,kk;
-            int lengthofvector2=lengthofvector;
             // 10-pixel margin. A position passing the bound check can still be read with the +-2
             // neighbourhood test without leaving the array.
-            int pixwinminus2=pixwin-10;
-            int gridspacing2=gridspacing;
+            int pixwinminus10=pixwin-10;
             float gridfx,gridfy,magcalc;
-            int tempvar, tempvar2, tempvar3, tempvar4, tempvar5, iix, jjx, ljx, lix;
+            int clearcount, signx, signy, lastsignx, lastsigny, iix, jjx, ljx, lix;
 
 
   	        int[] locarray01=new int[pixwin];
@@ -2223,43 +2221,43 @@ namespace FieldCalc01
     	        for (ixf=0;ixf < pixwin;ixf++) {
 		            // Seeds are every gridspacing-th row and column of the shuffled index lists.
 		            // For example, gridspacing 40 gives 32 by 32 seeds.
-		            if (locarray01[jxf] % gridspacing2 ==0 && locarray02[ixf] % gridspacing2 ==0) {
+		            if (locarray01[jxf] % gridspacing ==0 && locarray02[ixf] % gridspacing ==0) {
                         iix=locarray01[jxf];
             		    jjx=locarray02[ixf];
-            		    if (  iix <= pixwinminus2 &&  jjx <= pixwinminus2 && iix >= 10 && jjx >= 10) {
-        		            tempvar=0;
+            		    if (  iix <= pixwinminus10 &&  jjx <= pixwinminus10 && iix >= 10 && jjx >= 10) {
+        		            clearcount=0;
                             for (lix=-2; lix <3; lix++){
                                 for (ljx=-2; ljx <3; ljx++){
                                     if ( G_magimage01[iix+lix,jjx+ljx,0]==0 && G_magimage01[iix+lix,jjx+ljx,1]==0 && G_magimage01[iix+lix,jjx+ljx,2]==0) {
-                                        ++tempvar;
+                                        ++clearcount;
                                     }
                                 } // End For ljx
                             } // End For lix
                             // A point is drawn only if its whole 5x5 neighbourhood is still black.
                             // This keeps lines apart and makes them stop merging into each other.
-                            if ( tempvar == 25) {
+                            if ( clearcount == 25) {
            	 	                G_magimage01[iix,jjx,0]=0;
         		                G_magimage01[iix,jjx,1]=0;
         		                G_magimage01[iix,jjx,2]=255;
             		        }
         		        }// end if first check
 
-	                    tempvar2=0;
-	                    tempvar4=tempvar2;
-	                    tempvar3=tempvar2;
-	                    tempvar5=tempvar2;
+	                    signx=0;
+	                    lastsignx=signx;
+	                    signy=signx;
+	                    lastsigny=signx;
 	                    // Forward trace in 9-pixel steps along the in-plane field direction. The z
 	                    // component is ignored.
-	                    for (kxf=0; kxf < lengthofvector2; kxf++){
-    		                tempvar4=tempvar2;
-    		                tempvar5=tempvar3;
+	                    for (kxf=0; kxf < lengthofvector; kxf++){
+    		                lastsignx=signx;
+    		                lastsigny=signy;
 
     		                gridfx=G_finishimage01[iix,jjx,0];
     		                gridfy=G_finishimage01[iix,jjx,1];
     		                magcalc=(float)Math.Sqrt(gridfx*gridfx+gridfy*gridfy);
 
-    		                tempvar2=Math.Sign(gridfx);
-    		                tempvar3=Math.Sign(gridfy);
+    		                signx=Math.Sign(gridfx);
+    		                signy=Math.Sign(gridfy);
 
                             if (magcalc != 0 ) {
 
@@ -2269,19 +2267,19 @@ namespace FieldCalc01
             	                // Leaving the margin ends the trace. So does both field signs
             	                // reversing between steps, which marks passing over a sink or
             	                // source where the direction flips.
-            	                if ( iix > pixwinminus2 || jjx > pixwinminus2 || iix < 10 || jjx < 10 || (tempvar2 == -tempvar4 && tempvar3 == -tempvar5) ) {
+            	                if ( iix > pixwinminus10 || jjx > pixwinminus10 || iix < 10 || jjx < 10 || (signx == -lastsignx && signy == -lastsigny) ) {
             				        break;
         			    	    }
 
-        			            tempvar=0;
+        			            clearcount=0;
                                 for (lix=-2; lix <3; lix++){
                                     for (ljx=-2; ljx <3; ljx++){
                                             if ( G_magimage01[iix+lix,jjx+ljx,0]==0 && G_magimage01[iix+lix,jjx+ljx,1]==0 && G_magimage01[iix+lix,jjx+ljx,2]==0) {
-                                            ++tempvar;
+                                            ++clearcount;
                                         }
                                     } // End For ljx
                                 } // End For lix
-                                if ( tempvar == 25) {
+                                if ( clearcount == 25) {
            	 		                G_magimage01[iix,jjx,0]=255;
         			                G_magimage01[iix,jjx,1]=0;
         			                G_magimage01[iix,jjx,2]=0;
@@ -2291,39 +2289,39 @@ namespace FieldCalc01
 	                    // ***************************Below is negative vector
         	            iix=locarray01[jxf];
         	            jjx=locarray02[ixf];
-    		            tempvar2=0;
-    		            tempvar4=tempvar2;
-    		            tempvar3=tempvar2;
-    		            tempvar5=tempvar2;
+    		            signx=0;
+    		            lastsignx=signx;
+    		            signy=signx;
+    		            lastsigny=signx;
 
-        	            for (kxf=0; kxf <lengthofvector2; kxf++){
-        	                tempvar4=tempvar2;
-        		            tempvar5=tempvar3;
+        	            for (kxf=0; kxf <lengthofvector; kxf++){
+        	                lastsignx=signx;
+        		            lastsigny=signy;
 
         		            gridfx=G_finishimage01[iix,jjx,0];
         		            gridfy=G_finishimage01[iix,jjx,1];
 
         		            magcalc=(float)Math.Sqrt(gridfx*gridfx+gridfy*gridfy);
-        		            tempvar2=Math.Sign(gridfx);
-        		            tempvar3=Math.Sign(gridfy);
+        		            signx=Math.Sign(gridfx);
+        		            signy=Math.Sign(gridfy);
 
         		            if (magcalc != 0) {
         		                iix=-(int)Math.Round(9*gridfx/magcalc)+iix;
         		                jjx=-(int)Math.Round(9*gridfy/magcalc)+jjx;
 
-           	                    if (iix > pixwinminus2 || jjx > pixwinminus2 || iix < 10 || jjx < 10 || (tempvar2 == -tempvar4 && tempvar3 == -tempvar5)) {
+           	                    if (iix > pixwinminus10 || jjx > pixwinminus10 || iix < 10 || jjx < 10 || (signx == -lastsignx && signy == -lastsigny)) {
         				            break;
                                 }
-        			            tempvar=0;
+        			            clearcount=0;
                                 for (lix=-2; lix <3; lix++){
                                     for (ljx=-2; ljx <3; ljx++){
                                         if ( G_magimage01[iix+lix,jjx+ljx,0]==0 && G_magimage01[iix+lix,jjx+ljx,1]==0 && G_magimage01[iix+lix,jjx+ljx,2]==0) {
-                                            ++tempvar;
+                                            ++clearcount;
                                         }
                                     }
                                 }
 
-           	 		            if (tempvar == 25) {
+           	 		            if (clearcount == 25) {
            	 			            G_magimage01[iix,jjx,0]=0;
         		  		            G_magimage01[iix,jjx,1]=0;
         			  	            G_magimage01[iix,jjx,2]=255;
@@ -2361,8 +2359,7 @@ namespace FieldCalc01
         {
             int ixf,jxf,kxf,kk,iix,jjx;
             int intspacing=21;
-            int pixwinminus2=pixwin-10;
-            int principles=gridspacing; //32
+            int pixwinminus10=pixwin-10;
             float gridfx,gridfy,magcalc;
 
             for (jxf=0; jxf < pixwin;jxf++){
@@ -2375,7 +2372,7 @@ namespace FieldCalc01
 	
 		    for (jxf=0; jxf <pixwin;jxf++)  {
 			    for (ixf=0; ixf < pixwin; ixf++) {
-				    if (jxf % principles ==0 && ixf % principles==0) {
+				    if (jxf % gridspacing ==0 && ixf % gridspacing==0) {
 				        gridfx=G_finishimage01[jxf,ixf,0];
 				        gridfy=G_finishimage01[jxf,ixf,1];
 
@@ -2384,26 +2381,25 @@ namespace FieldCalc01
 
 				            // Half-arrow in the unit field direction, times 9*spacing/32. For
 				            // example, spacing 64 gives 18 pixels.
-				            float arrow=9*gridfx/magcalc*(float).03125*principles;
-				            float arrow2=9*gridfy/magcalc*(float).03125*principles;
-				            float arrow3=-arrow;  float arrow4=-arrow2;
+				            float arrowx=9*gridfx/magcalc*.03125f*gridspacing;
+				            float arrowy=9*gridfy/magcalc*.03125f*gridspacing;
 
-				            float alfx1=(arrow+jxf); float alfy1=(arrow2+ixf); //arrow tip                                
-				            float alfx2=(arrow3+jxf); float alfy2=(arrow4+ixf); //arrow end                             
+				            float alfx1=(arrowx+jxf); float alfy1=(arrowy+ixf); //arrow tip                                
+				            float alfx2=(jxf-arrowx); float alfy2=(ixf-arrowy); //arrow end                             
 
 			                // counter splits the steps into tail and head. At spacing 32, steps
 			                // 0..10 are blue and 11..20 red, drawn from tail end to tip.
-			                int lentax=(int)(intspacing*.03125*principles); //number of lines to draw for the vector           
+			                int lentax=(int)(intspacing*.03125*gridspacing); //number of lines to draw for the vector           
 			                float counter=lentax/2;  
 			                // An arrow is drawn only if both ends clear the 10-pixel margin.
 			                // Nothing is clipped half way.
-			                if (alfx1 >10 && alfx1 < pixwinminus2 && alfy1 >10 && alfy1 < pixwinminus2   &&  alfx2 >10 && alfx2 < pixwinminus2 && alfy2 >10 && alfy2 < pixwinminus2) 
+			                if (alfx1 >10 && alfx1 < pixwinminus10 && alfy1 >10 && alfy1 < pixwinminus10   &&  alfx2 >10 && alfx2 < pixwinminus10 && alfy2 >10 && alfy2 < pixwinminus10) 
                            {    //kxf is draw step, jjx and iix are current position
 				                for (kxf=0;kxf < lentax;kxf++) { 
-                                    jjx=(int)Math.Round(alfx1*kxf/lentax+alfx2*(1-(float)kxf/(float)lentax));
-				                    iix=(int)Math.Round(alfy1*kxf/lentax+alfy2*(1-(float)kxf/(float)lentax));
+                                    jjx=(int)Math.Round(alfx1*kxf/lentax+alfx2*(1-(float)kxf/lentax));
+				                    iix=(int)Math.Round(alfy1*kxf/lentax+alfy2*(1-(float)kxf/lentax));
                 		        
-				                    if (jjx > 10 && jjx < pixwinminus2 && iix > 10 && iix < pixwinminus2)  {
+				                    if (jjx > 10 && jjx < pixwinminus10 && iix > 10 && iix < pixwinminus10)  {
                 		                // Existing colors are kept, so where arrows overlap the
                 		                // first one drawn stays.
                 		                if (G_magimage01[jjx,iix,0]==0 && G_magimage01[jjx,iix,1]==0 && G_magimage01[jjx,iix,2]==0 && kxf <=counter)  //tail blue
@@ -2418,7 +2414,7 @@ namespace FieldCalc01
 					            } // end for kxf
 				            }  //end if alfx1 <>
 				        } // if magcalc > 0
-			        } // end if ixf%principles
+			        } // end if ixf%gridspacing
                 } // end for ixf
             } // end for jxf
 			StandardVectorsCalculated=true;
