@@ -2484,20 +2484,20 @@ namespace FieldCalc01
     // using black or white depending on which one is more common in the image.
 
     public static void CleanImage(){
-        // totalpix3 counts black pixels and totalpix2 white ones. The majority decides the
+        // blackpix counts black pixels and whitepix white ones. The majority decides the
         // replacement background, and a tie goes to white.
         int ixf,jxf,kk;
   	    int totalpix=0;
-  	    int totalpix2=0;
-  	    int totalpix3=0;
+  	    int whitepix=0;
+  	    int blackpix=0;
 
   	    for (ixf=0;ixf< pixwin;ixf++){
     	  	for (jxf=0;jxf < pixwin;jxf++){
         	    if (G_inputimage00[ixf,jxf,0]==0 && G_inputimage00[ixf,jxf,1]==0 && G_inputimage00[ixf,jxf,2]==0) {
-          		    ++totalpix3;
+          		    ++blackpix;
 		   	    } // end if 000
 		   	    else if (G_inputimage00[ixf,jxf,0]==255 && G_inputimage00[ixf,jxf,1]==255 && G_inputimage00[ixf,jxf,2]==255) {
-          		    ++totalpix2;
+          		    ++whitepix;
         	    } // end if 255                                 
                 } // end for jxf 
             } // end for ixf             
@@ -2510,9 +2510,6 @@ namespace FieldCalc01
                             for (kk=0;kk < Pic2Mag.G_colorarray.GetUpperBound(0)+1;kk++){
                                 if (G_inputimage00[ixf,jxf,0]==G_colorarray[kk,0] && G_inputimage00[ixf,jxf,1]==G_colorarray[kk,1] & G_inputimage00[ixf,jxf,2]==G_colorarray[kk,2]) {
 				                    ++totalpix;
-				                    G_inputimage00[ixf,jxf,0]=G_inputimage00[ixf,jxf,0];
-		                            G_inputimage00[ixf,jxf,1]=G_inputimage00[ixf,jxf,1];
-		                            G_inputimage00[ixf,jxf,2]=G_inputimage00[ixf,jxf,2];
 			                        break;
                                 }
                     	    } // end for kk
@@ -2522,7 +2519,7 @@ namespace FieldCalc01
                     // to the majority background. Every non-source pixel becomes one uniform
                     // color.
                     if (totalpix==0) {
-  	  	                if (totalpix3 > totalpix2){ 
+  	  	                if (blackpix > whitepix){ 
 		   		            G_inputimage00[ixf,jxf,0]=0;
 		         	        G_inputimage00[ixf,jxf,1]=0;
 	         		        G_inputimage00[ixf,jxf,2]=0;
