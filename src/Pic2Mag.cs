@@ -474,8 +474,8 @@ namespace FieldCalc01
 	        int lockfiletimer = 0;
 	        int intRec=0;
             float gridfx, gridfy, rx2y2;
-	        float posZ0,negZ0,posZ1,negZ1;
-	        float r2logx0,r2logy0,r2logx1,r2logy1;
+	        float posZ0,negZ0;
+	        float posr,negr,posx,posy,posz,negx,negy,negz;
 	        // Cache name key, for example G_zelta 3, thickness 0, cube 7:
 	        // Pic2Mag_Z5003_5000_107000.dat. The 100000, 200000 and 300000 bases keep the three
 	        // kernel kinds apart, and the angle (below 1000) fits under cube*1000.
@@ -576,41 +576,41 @@ namespace FieldCalc01
                                 posZ0 = G_zelta+0.2f+iif;
                                 negZ0 = G_zelta-0.2f+iif;
 
-			                    r2logx0=rx2y2+posZ0*posZ0;
+			                    posr=rx2y2+posZ0*posZ0;
 			                    // 1/(r2*sqrt(r2)) is 1/r^3, so (x,y,z)/r^3 is the inverse-square
 			                    // vector. A zero r2 would divide by zero, so that layer is skipped
 			                    // through foundone.
-			                    if (r2logx0 != 0) {
+			                    if (posr != 0) {
 			                        if (! foundone) { foundone=true; }
-			                        r2logx0=1/(r2logx0 * (float)Math.Sqrt(r2logx0));
-		                            posZ1=gridfx*r2logx0;
-		                            r2logy1=gridfy*r2logx0;
-		                            negZ1=posZ0*r2logx0;
+			                        posr=1/(posr * (float)Math.Sqrt(posr));
+		                            posx=gridfx*posr;
+		                            posy=gridfy*posr;
+		                            posz=posZ0*posr;
 		                        }
 			                    else {
 			                        foundone = false;
-		                            posZ1=0; r2logy1=posZ1; negZ1=posZ1;
-		                        } // end  if (r2logx0 != 0)
+		                            posx=0; posy=posx; posz=posx;
+		                        } // end  if (posr != 0)
 			
-		                        r2logy0=rx2y2+negZ0*negZ0;
-		                        if (r2logy0 != 0) {
-		                            r2logy0=1/(r2logy0 * (float)Math.Sqrt(r2logy0));
-			                        r2logx0=gridfx*r2logy0;
-		                            r2logx1=gridfy*r2logy0;
-		                            negZ0=negZ0*r2logy0;
+		                        negr=rx2y2+negZ0*negZ0;
+		                        if (negr != 0) {
+		                            negr=1/(negr * (float)Math.Sqrt(negr));
+			                        negx=gridfx*negr;
+		                            negy=gridfy*negr;
+		                            negz=negZ0*negr;
 		                        }
 			                    else { 
 			                        foundone = false; 
-		                            r2logx0=0; r2logx1=r2logx0; negZ0=r2logx0;
-		                        } // end  if (r2logy0 != 0)
+		                            negx=0; negy=negx; negz=negx;
+		                        } // end  if (negr != 0)
 			
 		                        // foundone is false whenever either pole of the pair sat at zero
 		                        // distance. In that case neither pole contributes, rather than
 		                        // adding one unbalanced half.
 		                        if (foundone) {
-		                            unitgrid01[ixf,jxf,0]=posZ1-r2logx0+unitgrid01[ixf,jxf,0];
-		                            unitgrid01[ixf,jxf,1]=r2logy1-r2logx1+unitgrid01[ixf,jxf,1];
-		                            unitgrid01[ixf,jxf,2]=negZ1-negZ0+unitgrid01[ixf,jxf,2];
+		                            unitgrid01[ixf,jxf,0]=posx-negx+unitgrid01[ixf,jxf,0];
+		                            unitgrid01[ixf,jxf,1]=posy-negy+unitgrid01[ixf,jxf,1];
+		                            unitgrid01[ixf,jxf,2]=posz-negz+unitgrid01[ixf,jxf,2];
 		                        }
 		                    } // end  for iif		
 		                } // end for jxf
@@ -668,7 +668,7 @@ namespace FieldCalc01
 	    
 	        float gridfx, gridfy, gridx2, gridy2, rx2y2, rx2y2b, tx, ty;
 	        float posZ;
-	        float r2logx0, r2logy0, r2logx1, r2logy1, r2logz1;
+	        float posr, negr, posx, posy, posz;
 	        // Angle is added into the key, so each of the 0..179 degree rows gets its own cache
 	        // file.
 	        string filename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(200000 + cube * 1000 + ang) + ".dat";
@@ -753,35 +753,35 @@ namespace FieldCalc01
 
                     	    for (iif=0;iif < G_Thickness + 1;iif++){
                     	        posZ = G_zelta+iif;
-                    	        r2logx0= rx2y2 + posZ * posZ;
+                    	        posr= rx2y2 + posZ * posZ;
             		    
             		            // foundone is set from the positive source only. When the negative
             		            // source's distance is zero, the pair is left out of this cell.
-            		            if ( r2logx0 != 0 ) {
+            		            if ( posr != 0 ) {
                 	    	        if (! foundone)  {  foundone = true; }
-                	    	        r2logx0=1/(r2logx0 * (float)Math.Sqrt(r2logx0));
-                	    	        r2logx1=gridfx * r2logx0;
-                	    	        r2logy1=gridfy * r2logx0;
-                	    	        r2logz1=posZ * r2logx0;
+                	    	        posr=1/(posr * (float)Math.Sqrt(posr));
+                	    	        posx=gridfx * posr;
+                	    	        posy=gridfy * posr;
+                	    	        posz=posZ * posr;
             		            }
                 	
                         		else    { 
                         		    foundone = false; 
-	                                r2logx1=0;
-            		                r2logy1=r2logx1;
-            		                r2logz1=r2logx1;
+	                                posx=0;
+            		                posy=posx;
+            		                posz=posx;
             		            }
 		
 
-                		        r2logy0=rx2y2b + posZ * posZ;
-                		        if (r2logy0 != 0) {
-                        	        r2logy0=1/(r2logy0 * (float)Math.Sqrt(r2logy0));
+                		        negr=rx2y2b + posZ * posZ;
+                		        if (negr != 0) {
+                        	        negr=1/(negr * (float)Math.Sqrt(negr));
                         	        if (foundone) {
-                                        unitgrid01[ixf,jxf,0]=r2logx1-gridx2 * r2logy0 + unitgrid01[ixf,jxf,0];
-	                                    unitgrid01[ixf,jxf,1]=r2logy1-gridy2 * r2logy0 + unitgrid01[ixf,jxf,1];
-	                                    unitgrid01[ixf,jxf,2]=r2logz1-posZ * r2logy0 + unitgrid01[ixf,jxf,2];
+                                        unitgrid01[ixf,jxf,0]=posx-gridx2 * negr + unitgrid01[ixf,jxf,0];
+	                                    unitgrid01[ixf,jxf,1]=posy-gridy2 * negr + unitgrid01[ixf,jxf,1];
+	                                    unitgrid01[ixf,jxf,2]=posz-posZ * negr + unitgrid01[ixf,jxf,2];
                                     }
-            		            } // end if (r2logy0 != 0)
+            		            } // end if (negr != 0)
 
             		            //End angle calculations
                     	    } // end  for iif
@@ -835,7 +835,7 @@ namespace FieldCalc01
 	        int lockfiletimer=0;
 	        int intRec=0;
    	        float gridfx, gridfy, rx2y2;
-	        float posZ,r2logx0;
+	        float posZ,posr;
 	        string filename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".dat";
 	        string lockfilename="Pic2Mag_Z" + System.Convert.ToString(G_zelta + 5000) + "_" + System.Convert.ToString(G_Thickness + 5000) + "_" + System.Convert.ToString(300000 + cube * 1000) + ".lck";
 	        string strRec="";
@@ -904,15 +904,15 @@ namespace FieldCalc01
 
 			                for (iif=0;iif < G_Thickness + 1;iif++){
 			                    posZ=G_zelta + iif;
-			                    r2logx0=rx2y2+posZ*posZ;
+			                    posr=rx2y2+posZ*posZ;
 			                    // A zero distance is skipped. That only happens when posZ is zero
 			                    // and the cell lies directly over a source.
-			                    if (r2logx0 != 0) {
-		                            r2logx0=1/(r2logx0 * (float)Math.Sqrt(r2logx0));
-		                            unitgrid01[ixf,jxf,0]=gridfx*r2logx0+unitgrid01[ixf,jxf,0];
-		                            unitgrid01[ixf,jxf,1]=gridfy*r2logx0+unitgrid01[ixf,jxf,1];
-		                            unitgrid01[ixf,jxf,2]=posZ*r2logx0+unitgrid01[ixf,jxf,2];
-                                } // end if (r2logx0 != 0)
+			                    if (posr != 0) {
+		                            posr=1/(posr * (float)Math.Sqrt(posr));
+		                            unitgrid01[ixf,jxf,0]=gridfx*posr+unitgrid01[ixf,jxf,0];
+		                            unitgrid01[ixf,jxf,1]=gridfy*posr+unitgrid01[ixf,jxf,1];
+		                            unitgrid01[ixf,jxf,2]=posZ*posr+unitgrid01[ixf,jxf,2];
+                                } // end if (posr != 0)
 		                    } // end for iif
 		                } // end for jxf
 		            }// end for ixf
