@@ -12,7 +12,7 @@ using System.Threading; // Thread.Sleep
 namespace FieldCalc01
 {
     /// <summary>
-    /// Main Application Forum
+    /// Main Application Form
     /// </summary>
     public partial class Main : Form
     {
@@ -83,11 +83,11 @@ namespace FieldCalc01
                         {
                             if (OpenImage.Width > 100 && OpenImage.Height > 100)
                             {
-                                if (OpenImage.Width != 1280 || OpenImage.Height != 1280)
+                                if (OpenImage.Width != Pic2Mag.pixwin || OpenImage.Height != Pic2Mag.pixwin)
                                 {
                                     // Convert Size
-                                    float newWidth = 1280;
-                                    float newHeight = 1280;
+                                    float newWidth = Pic2Mag.pixwin;
+                                    float newHeight = Pic2Mag.pixwin;
                                     SolidBrush bgColor = new SolidBrush(Color.Black);
 
                                     Bitmap orgImg = new Bitmap(OpenImage);
@@ -117,7 +117,7 @@ namespace FieldCalc01
                                     bgColor.Dispose();
                                 }
 
-                                if (OpenImage.Width == 1280 && OpenImage.Height == 1280)
+                                if (OpenImage.Width == Pic2Mag.pixwin && OpenImage.Height == Pic2Mag.pixwin)
                                 {
 
                                     using (new WaitCursor())
@@ -917,7 +917,7 @@ namespace FieldCalc01
                     {
                         if (Writer != null)
                         {
-                            ((IDisposable)Writer).Dispose();
+                            Writer.Dispose();
                         }
                     }
 
@@ -1048,7 +1048,7 @@ namespace FieldCalc01
                             {
                                 if (Reader != null)
                                 {
-                                    ((IDisposable)Reader).Dispose();
+                                    Reader.Dispose();
                                 }
                             }
                         }
@@ -1309,7 +1309,7 @@ namespace FieldCalc01
                                 Reader.Close();
                                 if (Reader != null)
                                 {
-                                    ((IDisposable)Reader).Dispose();
+                                    Reader.Dispose();
                                 }
                             }
                         }
@@ -1523,7 +1523,7 @@ namespace FieldCalc01
                     newpen.Dispose();
 
 
-                    //Load Изображение
+                    //Load Image
                     SaveUndoBMP();
                     LoadDisplay(aBitmap);
                     UploadBitmap(aBitmap, Pic2Mag.G_inputimage00);
@@ -1558,7 +1558,7 @@ namespace FieldCalc01
                     newpen.Dispose();
 
 
-                    //Загр Изображение
+                    //Load Image
                     SaveUndoBMP();
                     LoadDisplay(aBitmap);
                     UploadBitmap(aBitmap, Pic2Mag.G_inputimage00);
@@ -1699,7 +1699,7 @@ namespace FieldCalc01
                                     newpen.Dispose();
 
 
-                                    //Load Изображение
+                                    //Load Image
                                     SaveUndoBMP();
                                     LoadDisplay(aBitmap);
                                     LoadedImage = aBitmap;
@@ -1742,7 +1742,7 @@ namespace FieldCalc01
                                     newpen.Dispose();
 
 
-                                    //Загр Изображение
+                                    //Load Image
                                     SaveUndoBMP();
                                     LoadDisplay(aBitmap);
                                     LoadedImage = aBitmap;
