@@ -63,9 +63,9 @@ namespace FieldCalc01
 
         private Label labelSizeOfDisc;
 
-        private TrackBar SqaureSize;
+        private TrackBar MagnetThickness;
 
-        private Label labelSquareSize;
+        private Label labelMagnetThickness;
 
         private TableLayoutPanel tableLayoutPanel6;
 
@@ -213,8 +213,8 @@ namespace FieldCalc01
             this.GridSize = new System.Windows.Forms.TrackBar();
             this.labelGridSize = new System.Windows.Forms.Label();
             this.tableLayoutPanel5 = new System.Windows.Forms.TableLayoutPanel();
-            this.SqaureSize = new System.Windows.Forms.TrackBar();
-            this.labelSquareSize = new System.Windows.Forms.Label();
+            this.MagnetThickness = new System.Windows.Forms.TrackBar();
+            this.labelMagnetThickness = new System.Windows.Forms.Label();
             this.tableLayoutPanel6 = new System.Windows.Forms.TableLayoutPanel();
             this.MagnetDistance = new System.Windows.Forms.TrackBar();
             this.labelMagnetDistance = new System.Windows.Forms.Label();
@@ -255,7 +255,7 @@ namespace FieldCalc01
             this.tableLayoutPanel4.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.GridSize)).BeginInit();
             this.tableLayoutPanel5.SuspendLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.SqaureSize)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MagnetThickness)).BeginInit();
             this.tableLayoutPanel6.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MagnetDistance)).BeginInit();
             this.tableLayoutPanel7.SuspendLayout();
@@ -936,8 +936,8 @@ namespace FieldCalc01
             //
             this.tableLayoutPanel5.ColumnCount = 1;
             this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
-            this.tableLayoutPanel5.Controls.Add(this.SqaureSize, 0, 1);
-            this.tableLayoutPanel5.Controls.Add(this.labelSquareSize, 0, 0);
+            this.tableLayoutPanel5.Controls.Add(this.MagnetThickness, 0, 1);
+            this.tableLayoutPanel5.Controls.Add(this.labelMagnetThickness, 0, 0);
             this.tableLayoutPanel5.Location = new System.Drawing.Point(3, 263);
             this.tableLayoutPanel5.Name = "tableLayoutPanel5";
             this.tableLayoutPanel5.RowCount = 2;
@@ -946,28 +946,28 @@ namespace FieldCalc01
             this.tableLayoutPanel5.Size = new System.Drawing.Size(122, 59);
             this.tableLayoutPanel5.TabIndex = 18;
             //
-            // SqaureSize
+            // MagnetThickness
             //
-            this.SqaureSize.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.SqaureSize.Location = new System.Drawing.Point(1, 30);
-            this.SqaureSize.Margin = new System.Windows.Forms.Padding(1);
-            this.SqaureSize.Name = "SqaureSize";
-            this.SqaureSize.Size = new System.Drawing.Size(120, 28);
-            this.SqaureSize.TabIndex = 2;
-            this.SqaureSize.ValueChanged += new System.EventHandler(this.SquareSize_Event);
+            this.MagnetThickness.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.MagnetThickness.Location = new System.Drawing.Point(1, 30);
+            this.MagnetThickness.Margin = new System.Windows.Forms.Padding(1);
+            this.MagnetThickness.Name = "MagnetThickness";
+            this.MagnetThickness.Size = new System.Drawing.Size(120, 28);
+            this.MagnetThickness.TabIndex = 2;
+            this.MagnetThickness.ValueChanged += new System.EventHandler(this.MagnetThickness_Event);
             //
-            // labelSquareSize
+            // labelMagnetThickness
             //
-            this.labelSquareSize.AutoSize = true;
-            this.labelSquareSize.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.labelSquareSize.Font = new System.Drawing.Font("Lucida Console", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.labelSquareSize.Location = new System.Drawing.Point(1, 1);
-            this.labelSquareSize.Margin = new System.Windows.Forms.Padding(1);
-            this.labelSquareSize.Name = "labelSquareSize";
-            this.labelSquareSize.Size = new System.Drawing.Size(120, 27);
-            this.labelSquareSize.TabIndex = 3;
-            this.labelSquareSize.Text = "Thickness 1mm";
-            this.labelSquareSize.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.labelMagnetThickness.AutoSize = true;
+            this.labelMagnetThickness.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.labelMagnetThickness.Font = new System.Drawing.Font("Lucida Console", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.labelMagnetThickness.Location = new System.Drawing.Point(1, 1);
+            this.labelMagnetThickness.Margin = new System.Windows.Forms.Padding(1);
+            this.labelMagnetThickness.Name = "labelMagnetThickness";
+            this.labelMagnetThickness.Size = new System.Drawing.Size(120, 27);
+            this.labelMagnetThickness.TabIndex = 3;
+            this.labelMagnetThickness.Text = "Thickness 1mm";
+            this.labelMagnetThickness.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             //
             // tableLayoutPanel6
             //
@@ -1317,7 +1317,7 @@ namespace FieldCalc01
             ((System.ComponentModel.ISupportInitialize)(this.GridSize)).EndInit();
             this.tableLayoutPanel5.ResumeLayout(false);
             this.tableLayoutPanel5.PerformLayout();
-            ((System.ComponentModel.ISupportInitialize)(this.SqaureSize)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.MagnetThickness)).EndInit();
             this.tableLayoutPanel6.ResumeLayout(false);
             this.tableLayoutPanel6.PerformLayout();
             ((System.ComponentModel.ISupportInitialize)(this.MagnetDistance)).EndInit();

@@ -206,12 +206,12 @@ namespace FieldCalc01
             DiscSize.LargeChange = 4;
             DiscSize.Value = trackDiscSize;
 
-            SqaureSize.Minimum = 1;
-            SqaureSize.Maximum = 120;
-            SqaureSize.TickFrequency = 12;
-            SqaureSize.SmallChange = 1;
-            SqaureSize.LargeChange = 5;
-            SqaureSize.Value = tracknumberlayers;
+            MagnetThickness.Minimum = 1;
+            MagnetThickness.Maximum = 120;
+            MagnetThickness.TickFrequency = 12;
+            MagnetThickness.SmallChange = 1;
+            MagnetThickness.LargeChange = 5;
+            MagnetThickness.Value = tracknumberlayers;
 
             MagnetDistance.Minimum = 1;
             MagnetDistance.Maximum = 30;
@@ -515,7 +515,7 @@ namespace FieldCalc01
             labelNumPotLines.BackColor = Color.PowderBlue;
             labelPotWidth.BackColor = Color.PowderBlue;
             labelSizeOfDisc.BackColor = Color.PowderBlue;
-            labelSquareSize.BackColor = Color.PowderBlue;
+            labelMagnetThickness.BackColor = Color.PowderBlue;
 
             ToolTip drawbackground = new ToolTip();
             drawbackground.AutoPopDelay = 3700;
@@ -567,8 +567,8 @@ namespace FieldCalc01
             magnetthickness.ReshowDelay = 2500;
             magnetthickness.ShowAlways = true;
             magnetthickness.ToolTipTitle = "";
-            magnetthickness.SetToolTip(SqaureSize, "Number of Layers to Process, Requires Recalculation of the Vector Field, More Layers Require More Time");
-            SqaureSize.BackColor = Color.PowderBlue;
+            magnetthickness.SetToolTip(MagnetThickness, "Number of Layers to Process, Requires Recalculation of the Vector Field, More Layers Require More Time");
+            MagnetThickness.BackColor = Color.PowderBlue;
 
             ToolTip magnetdistance = new ToolTip();
             magnetdistance.AutoPopDelay = 3700;
@@ -1026,7 +1026,7 @@ namespace FieldCalc01
                                 GridSize.Value = trackGridSize;
                                 DiscSize.Value = trackDiscSize;
 
-                                SqaureSize.Value = tracknumberlayers;
+                                MagnetThickness.Value = tracknumberlayers;
                                 MagnetDistance.Value = trackMagneticDistance;
 
                                 labelDiag_I.Text = "I:" + Pic2Mag.G_finishimage01[640, 640, 0].ToString("0.####E+0");
@@ -1035,7 +1035,7 @@ namespace FieldCalc01
 
                                 labelMagnetDistance.Text = "Distance " + trackMagneticDistance.ToString() + "mm";
                                 labelSizeOfDisc.Text = "Draw Size " + trackDiscSize.ToString();
-                                labelSquareSize.Text = "Thickness " + tracknumberlayers.ToString() + "mm";
+                                labelMagnetThickness.Text = "Thickness " + tracknumberlayers.ToString() + "mm";
 
                                 labelDiag_Time.Text = "Calc Time:" + "impt";
 
@@ -1381,13 +1381,13 @@ namespace FieldCalc01
             trackDiscSize = DiscSize.Value;
             labelSizeOfDisc.Text = "Draw Size " + trackDiscSize.ToString();
         }
-        private void SquareSize_Event(System.Object sender, EventArgs e)
+        private void MagnetThickness_Event(System.Object sender, EventArgs e)
         {
             ResetDrawFlag();
 
             TempImage = new Bitmap(Properties.Resources.blank);
 
-            if (this.tracknumberlayers != SqaureSize.Value)
+            if (this.tracknumberlayers != MagnetThickness.Value)
             {
 
                 if (tracknumberlayers == 1)
@@ -1395,8 +1395,8 @@ namespace FieldCalc01
                     MessageBox.Show("The Vector Field needs to be Recalculated when Changing the Thickness of the Magnet.  Note that Thicker Magnets take longer to Process, the Default Thickness is 1mm.  Settings over 20mm can take hours to process the first time.", "Pic2Mag's Field Calculator");
                 }
 
-                this.tracknumberlayers = SqaureSize.Value;
-                labelSquareSize.Text = "Thickness " + tracknumberlayers.ToString() + "mm";
+                this.tracknumberlayers = MagnetThickness.Value;
+                labelMagnetThickness.Text = "Thickness " + tracknumberlayers.ToString() + "mm";
                 Pic2Mag.G_Thickness = tracknumberlayers - 1;
 
                 Pic2Mag.FieldCalculated = false;

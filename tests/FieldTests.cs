@@ -64,9 +64,9 @@ namespace FieldCalc01.Tests
             using (Driver ui = new Driver())
             {
                 ui.Answers(DialogResult.OK);
-                ui.Get<TrackBar>("SqaureSize").Value = 2;
+                ui.Get<TrackBar>("MagnetThickness").Value = 2;
                 Assert.Contains("Thickness of the Magnet", Assert.Single(ui.Messages));
-                Assert.Equal("Thickness 2mm", ui.Label("labelSquareSize"));
+                Assert.Equal("Thickness 2mm", ui.Label("labelMagnetThickness"));
                 Assert.Equal(1, Pic2Mag.G_Thickness);
                 Assert.False(Pic2Mag.FieldCalculated);
             }

@@ -13,7 +13,7 @@ namespace FieldCalc01.Tests
             {
                 Image shown = ui.Get<PictureBox>("viewer").Image;
                 Assert.Equal(new Size(1280, 1280), shown.Size);
-                int[] sliders = { ui.Get<TrackBar>("tracknumber").Value, ui.Get<TrackBar>("trackwidth").Value, ui.Get<TrackBar>("GridSize").Value, ui.Get<TrackBar>("DiscSize").Value, ui.Get<TrackBar>("SqaureSize").Value, ui.Get<TrackBar>("MagnetDistance").Value };
+                int[] sliders = { ui.Get<TrackBar>("tracknumber").Value, ui.Get<TrackBar>("trackwidth").Value, ui.Get<TrackBar>("GridSize").Value, ui.Get<TrackBar>("DiscSize").Value, ui.Get<TrackBar>("MagnetThickness").Value, ui.Get<TrackBar>("MagnetDistance").Value };
                 Assert.Equal(new[] { 100, 4, 24, 12, 1, 3 }, sliders);
                 Assert.Equal("Distance 3mm", ui.Label("labelMagnetDistance"));
                 Assert.Equal(new[] { 0, 0, 255 }, ui.Form.paintcolorRGB);
