@@ -9,12 +9,12 @@ namespace FieldCalc01
 
     #endregion
 
-    ///
+    /// <summary>
     /// Main application form.
-    /// 
+    /// </summary>
     public partial class Main : System.Windows.Forms.Form
     {
-        /// IContainer object.
+        /// <summary>IContainer object.</summary>
         private System.ComponentModel.IContainer components = null;
 
         private TableLayoutPanel tableLayoutLeft;
@@ -151,10 +151,10 @@ namespace FieldCalc01
 
         private Button DataClear;
 
-        ///
+        /// <summary>
         /// Releases all resources used by this Form.
-        /// 
-        /// true to release both managed and unmanaged resources; false to release only unmanaged resources.
+        /// </summary>
+        /// <param name="disposing">true to release both managed and unmanaged resources; false to release only unmanaged resources.</param>
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
@@ -165,9 +165,9 @@ namespace FieldCalc01
             base.Dispose(disposing);
         }
 
-        ///
-        /// Initializes application's form Main_Form
-        /// 
+        /// <summary>
+        /// Initializes application's form Main
+        /// </summary>
         private void InitializeComponent()
         {
             this.tableLayoutLeft = new System.Windows.Forms.TableLayoutPanel();
