@@ -31,7 +31,7 @@ namespace FieldCalc01
         // Position Values
         public int trackX;
         public int trackY;
-        public int N;
+        public int mousemovecalls;
 
         // Trigger Draw
         public bool drawsquaretrigger;
@@ -1468,12 +1468,12 @@ namespace FieldCalc01
                 x = e.X - viewingwidth / 2;
                 y = viewingheight - e.Y - viewingheight / 2;
 
-                int trackCart01 = e.X + (Pic2Mag.pixwin - viewingwidth) / 2;
-                int trackCart02 = viewingheight - e.Y + (Pic2Mag.pixwin - viewingheight) / 2;
+                int trackCartX = e.X + (Pic2Mag.pixwin - viewingwidth) / 2;
+                int trackCartY = viewingheight - e.Y + (Pic2Mag.pixwin - viewingheight) / 2;
 
-                if (trackCart01 > 0 && trackCart01 < Pic2Mag.pixwin - 1)
+                if (trackCartX > 0 && trackCartX < Pic2Mag.pixwin - 1)
                 {
-                    if (trackCart02 > 0 && trackCart02 < Pic2Mag.pixwin - 1)
+                    if (trackCartY > 0 && trackCartY < Pic2Mag.pixwin - 1)
                     {
                         trackX = x;
                         trackY = y;
@@ -1482,10 +1482,10 @@ namespace FieldCalc01
                         labelXY.Text = "X:" + x.ToString() + " Y:" + y.ToString();
 
                         // Display Magnetic Vector Data
-                        float db_j = -Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 1];
-                        labelDiag_I.Text = "I:" + Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 0].ToString("0.####E+0");
+                        float db_j = -Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 1];
+                        labelDiag_I.Text = "I:" + Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 0].ToString("0.####E+0");
                         labelDiag_J.Text = "J:" + db_j.ToString("0.####E+0");
-                        labelDiag_K.Text = "K:" + Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 2].ToString("0.####E+0");
+                        labelDiag_K.Text = "K:" + Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 2].ToString("0.####E+0");
 
                     }
                 }
@@ -1514,13 +1514,13 @@ namespace FieldCalc01
                     x2 = x1 + trackDiscSize;
                     y2 = y1 + trackDiscSize;
 
-                    SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                    SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                     using (Graphics canvas = Graphics.FromImage(aBitmap))
                     {
-                        canvas.FillEllipse(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                        canvas.FillEllipse(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                     }
                     this.drawundosave = true;
-                    newpen.Dispose();
+                    newbrush.Dispose();
 
 
                     //Load Image
@@ -1549,13 +1549,13 @@ namespace FieldCalc01
                     x2 = x1 + trackDiscSize;
                     y2 = y1 + trackDiscSize;
 
-                    SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                    SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                     using (Graphics canvas = Graphics.FromImage(aBitmap))
                     {
-                        canvas.FillRectangle(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                        canvas.FillRectangle(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                     }
                     this.drawundosave = true;
-                    newpen.Dispose();
+                    newbrush.Dispose();
 
 
                     //Load Image
@@ -1641,12 +1641,12 @@ namespace FieldCalc01
                             {
 
 
-                                int trackCart01 = xCart + Pic2Mag.pixwin / 2;
-                                int trackCart02 = yCart + Pic2Mag.pixwin / 2;
+                                int trackCartX = xCart + Pic2Mag.pixwin / 2;
+                                int trackCartY = yCart + Pic2Mag.pixwin / 2;
 
-                                if (trackCart01 > 0 && trackCart01 < Pic2Mag.pixwin - 1)
+                                if (trackCartX > 0 && trackCartX < Pic2Mag.pixwin - 1)
                                 {
-                                    if (trackCart02 > 0 && trackCart02 < Pic2Mag.pixwin - 1)
+                                    if (trackCartY > 0 && trackCartY < Pic2Mag.pixwin - 1)
                                     {
                                         trackX = xCart;
                                         trackY = yCart;
@@ -1655,10 +1655,10 @@ namespace FieldCalc01
                                         labelXY.Text = "X:" + xCart.ToString() + " Y:" + yCart.ToString();
 
                                         // Display Magnetic Vector Data
-                                        float db_j = -Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 1];
-                                        labelDiag_I.Text = "I:" + Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 0].ToString("0.####E+0");
+                                        float db_j = -Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 1];
+                                        labelDiag_I.Text = "I:" + Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 0].ToString("0.####E+0");
                                         labelDiag_J.Text = "J:" + db_j.ToString("0.####E+0");
-                                        labelDiag_K.Text = "K:" + Pic2Mag.G_finishimage01[trackCart01, Pic2Mag.pixwin - trackCart02, 2].ToString("0.####E+0");
+                                        labelDiag_K.Text = "K:" + Pic2Mag.G_finishimage01[trackCartX, Pic2Mag.pixwin - trackCartY, 2].ToString("0.####E+0");
 
                                     }
                                 }
@@ -1690,13 +1690,13 @@ namespace FieldCalc01
                                     x2 = x1 + trackDiscSize;
                                     y2 = y1 + trackDiscSize;
 
-                                    SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                                    SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                                     using (Graphics canvas = Graphics.FromImage(aBitmap))
                                     {
-                                        canvas.FillEllipse(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                                        canvas.FillEllipse(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                                     }
                                     this.drawundosave = true;
-                                    newpen.Dispose();
+                                    newbrush.Dispose();
 
 
                                     //Load Image
@@ -1733,13 +1733,13 @@ namespace FieldCalc01
                                     x2 = x1 + trackDiscSize;
                                     y2 = y1 + trackDiscSize;
 
-                                    SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                                    SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                                     using (Graphics canvas = Graphics.FromImage(aBitmap))
                                     {
-                                        canvas.FillRectangle(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                                        canvas.FillRectangle(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                                     }
                                     this.drawundosave = true;
-                                    newpen.Dispose();
+                                    newbrush.Dispose();
 
 
                                     //Load Image
@@ -1768,15 +1768,15 @@ namespace FieldCalc01
                                     x2 = x1 + 84;
                                     y2 = y1 + 42;
 
-                                    int x = Math.Abs(x1 - x2);
-                                    int y = Math.Abs(y1 - y2);
+                                    int width = Math.Abs(x1 - x2);
+                                    int height = Math.Abs(y1 - y2);
 
-                                    Bitmap bitmap = new Bitmap(x, y);
+                                    Bitmap bitmap = new Bitmap(width, height);
 
                                     using (Graphics g = Graphics.FromImage(bitmap))
                                     {
-                                        Rectangle destRect = new Rectangle(Math.Min(x1, x2), Math.Min(y1, y2), x, y);
-                                        Rectangle srcRect = new Rectangle(0, 0, x, y);
+                                        Rectangle destRect = new Rectangle(Math.Min(x1, x2), Math.Min(y1, y2), width, height);
+                                        Rectangle srcRect = new Rectangle(0, 0, width, height);
                                         g.DrawImage(viewer.Image, srcRect, destRect, GraphicsUnit.Pixel);
                                     }
 
@@ -2038,10 +2038,10 @@ namespace FieldCalc01
         private void ViewerMouseMove_Event(System.Object sender, MouseEventArgs e)
         {
 
-            N++;
+            mousemovecalls++;
             Thread.Sleep(1);
 
-            if (N < 3)
+            if (mousemovecalls < 3)
             {
                 GC.Collect();
 
@@ -2077,12 +2077,12 @@ namespace FieldCalc01
                     }
                     else
                     {
-                        SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                        SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                         using (Graphics canvas = Graphics.FromImage(TempImage))
                         {
-                            canvas.FillRectangle(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                            canvas.FillRectangle(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                         }
-                        newpen.Dispose();
+                        newbrush.Dispose();
                     }
 
 
@@ -2118,12 +2118,12 @@ namespace FieldCalc01
                     }
                     else
                     {
-                        SolidBrush newpen = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
+                        SolidBrush newbrush = new SolidBrush(Color.FromArgb(this.paintcolorRGB[0], this.paintcolorRGB[1], this.paintcolorRGB[2]));
                         using (Graphics canvas = Graphics.FromImage(TempImage))
                         {
-                            canvas.FillEllipse(newpen, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
+                            canvas.FillEllipse(newbrush, Math.Min(x1, x2), Math.Min(y1, y2), Math.Abs(x1 - x2), Math.Abs(y1 - y2));
                         }
-                        newpen.Dispose();
+                        newbrush.Dispose();
                     }
 
                     LoadDisplay(TempImage);
@@ -2131,7 +2131,7 @@ namespace FieldCalc01
             }
 
 
-            N--;
+            mousemovecalls--;
 
         }
 
